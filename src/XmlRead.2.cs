@@ -232,19 +232,6 @@ public partial class XmlRead : MonoBehaviour
         svd.businessScore = 0;
         svd.staffScore = 0;
 
-        debate2partytime = 0;
-        debate2publictime = 7;
-        debate2mediatime = 12;
-        debate2foreigntime = 10;
-        debate2businesstime = 1;
-        debate2stafftime = 0;
-
-        debate3opp1 = 15;
-        debate3opp2 = 5;
-        debate3opp3 = 0;
-        debate3opp4 = 0;
-        debate3opp5 = 0;
-
         int largeCut = 15;
         int mediumCut = 8;
         int smallCut = 8;
@@ -906,5 +893,38 @@ public partial class XmlRead : MonoBehaviour
         Debate3Time.text = debateTimeOpp.ToString();
         // The opponent share from the first screen becomes the budget for the five attack sliders.
         debate3time = debateTimeOpp;
+    }
+
+    /// <summary>
+    /// Debate3's button: scores the debate from the times set with the sliders and shows the
+    /// outcome popup.
+    /// </summary>
+    public void DebateResult()
+    {
+        Debate3.SetActive(false);
+        // TestDebateLogic appends its labels, so the last debate's are cleared first.
+        debateAfterfactionfor.text = "";
+        debateAfterfactionagainst.text = "";
+        debateAfteroppattack.text = "";
+
+        // TestDebateLogic zeroes the six scores, so they hold only the debate's changes when it
+        // picks the labels. The scores from before the debate are added back afterwards.
+        int[] kept = { svd.partyScore, svd.publicScore, svd.mediaScore, svd.foreignScore, svd.businessScore, svd.staffScore };
+        TestDebateLogic();
+        svd.partyScore = svd.partyScore + kept[0];
+        svd.publicScore = svd.publicScore + kept[1];
+        svd.mediaScore = svd.mediaScore + kept[2];
+        svd.foreignScore = svd.foreignScore + kept[3];
+        svd.businessScore = svd.businessScore + kept[4];
+        svd.staffScore = svd.staffScore + kept[5];
+
+        DebateAfterPopup.SetActive(true);
+    }
+
+    public void DebateAfterPopUpClose()
+    {
+        DebateAfterPopup.SetActive(false);
+        Scene1.SetActive(true);
+        Scene1Action();
     }
 }

@@ -1,5 +1,7 @@
 using UnityEngine;
+using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
 using UnityEngine.UI;
 using Stores;
 using UnityEngine.Purchasing;
@@ -7,6 +9,26 @@ using UnityEngine.SceneManagement;
 
 public partial class XmlRead : MonoBehaviour
 {
+    /// <summary>
+    /// SelScene's party buttons: 1 is the blue party, whose candidates the code calls "Dem", and 2
+    /// the red one, "Rep". The screens take the party's colours before its candidates are shown.
+    /// </summary>
+    public void SelectParty(int party)
+    {
+        svd.selected_party = party;
+        if (party == 1)
+        {
+            DoBlue();
+            SelCanSceneDem.SetActive(true);
+        }
+        if (party == 2)
+        {
+            DoRed();
+            SelCanSceneRep.SetActive(true);
+        }
+        SelScene.SetActive(false);
+    }
+
     /// <summary>
     /// Sets up the run for the chosen candidate. It fills the five rival names for the chosen
     /// party, then opens the first week after a fixed delay. select runs 1 to 6 within the party.
@@ -603,6 +625,34 @@ public partial class XmlRead : MonoBehaviour
     }
 
     /// <summary>
+    /// Reads the party's events from eventQues into svd.elecQues in file order, so an event's
+    /// 1-based id is its place there. Each area list that is empty is refilled with the ids of the
+    /// party's events in that area; the others keep what GetAnswer left in them. A party with no
+    /// events in the file (outside 1 and 2) loads nothing.
+    /// </summary>
+    void GetEventXML(int party)
+    {
+        List<int>[] cats = { svd.cat1, svd.cat2, svd.cat3, svd.cat4, svd.cat5, svd.cat6 };
+        bool[] refill = cats.Select(cat => cat.Count == 0).ToArray();
+        XmlDocument events = new XmlDocument();
+        events.LoadXml(eventQues.text);
+        svd.elecQues.Clear();
+        foreach (XmlElement node in events.SelectNodes("/events/event[@party='" + party + "']"))
+        {
+            EventInfo info = new EventInfo();
+            info.area = int.Parse(node.GetAttribute("area"));
+            info.text = node["text"].InnerText;
+            info.yes = node["yes"].InnerText.Split(' ').Select(int.Parse).ToArray();
+            info.no = node["no"].InnerText.Split(' ').Select(int.Parse).ToArray();
+            svd.elecQues.Add(info);
+            if (refill[info.area - 1])
+            {
+                cats[info.area - 1].Add(svd.elecQues.Count);
+            }
+        }
+    }
+
+    /// <summary>
     /// Picks a random unused question in the chosen area and shows it. Each call counts as one
     /// week, so levelNumber rises here and not when the answer comes.
     /// </summary>
@@ -808,7 +858,94 @@ public partial class XmlRead : MonoBehaviour
     }
 
 
+    /// <summary>
+    /// Scene3's Ok button: saves the run, then opens the debate after weeks 3, 9, 15 and 21, the
+    /// weeks DebateCall1 has a popup for, and otherwise goes on to the next week on Scene1.
+    /// </summary>
+    public void Scene3Ok()
+    {
+        Scene3.SetActive(false);
+        SaveAllData();
+        if (svd.levelNumber == 3 || svd.levelNumber == 9 || svd.levelNumber == 15 || svd.levelNumber == 21)
+        {
+            DebateCall1();
+        }
+        else
+        {
+            Scene1.SetActive(true);
+            Scene1Action();
+        }
+    }
+
+    /// <summary>
+    /// Shows the week's result: the six scores, the changes GetAnswer made to them and the new
+    /// poll.
+    /// </summary>
+    void SetScoreText()
+    {
+        CalculatePoll();
+        partyScoreText.text = svd.partyScore.ToString();
+        publicScoreText.text = svd.publicScore.ToString();
+        mediaScoreText.text = svd.mediaScore.ToString();
+        foreignScoreText.text = svd.foreignScore.ToString();
+        businessScoreText.text = svd.businessScore.ToString();
+        staffScoreText.text = svd.staffScore.ToString();
+        pollScoreText.text = svd.pollScore.ToString();
+        pollScoreFinalText.text = svd.pollScore.ToString();
+        partyScoreTextChange.text = partyScoreChange.ToString();
+        publicScoreTextChange.text = publicScoreChange.ToString();
+        mediaScoreTextChange.text = mediaScoreChange.ToString();
+        foreignScoreTextChange.text = foreignScoreChange.ToString();
+        businessScoreTextChange.text = businessScoreChange.ToString();
+        staffScoreTextChange.text = staffScoreChange.ToString();
+    }
+
+    /// <summary>
+    /// Records the week's polls, the player's and each rival's, and hands the chart its data: row
+    /// 0 the player and rows 1 to 5 the rivals in opponentnames order, a column a week. From week
+    /// 25 on the chart shows only the player and opponentnames[0], as Update's tooltip reads it.
+    /// </summary>
+    void DrawChart()
+    {
+        svd.pollScoreList.Add(svd.pollScore);
+        List<int>[] rivals = { svd.Opp1pollScoreList, svd.Opp2pollScoreList, svd.Opp3pollScoreList, svd.Opp4pollScoreList, svd.Opp5pollScoreList };
+        foreach (List<int> rival in rivals)
+        {
+            // A rival starts from the player's poll before the first answer and moves each week
+            // by a random step scaled by pollChangeFactor.
+            int previous = rival.Count > 0 ? rival[rival.Count - 1] : OldPollScore;
+            rival.Add(previous + Random.Range(-1, 2) * svd.pollChangeFactor);
+        }
+
+        for (int week = 0; week < svd.pollScoreList.Count; week++)
+        {
+            dataSet[0, week] = svd.pollScoreList[week];
+            for (int i = 0; i < rivals.Length; i++)
+            {
+                dataSet[i + 1, week] = rivals[i][week];
+            }
+        }
+        lineChart.chartData = dataSet;
+
+        if (svd.levelNumber > 24)
+        {
+            for (int week = 0; week < svd.pollScoreList.Count; week++)
+            {
+                dataSetPres[0, week] = svd.pollScoreList[week];
+                dataSetPres[1, week] = svd.Opp1pollScoreList[week];
+            }
+            lineChart.chartData = dataSetPres;
+        }
+    }
+
+    /// <summary>
+    /// Recomputes svd.pollScore from the six faction scores by SetVariables' formula, and
+    /// pollScoreChange as its move from OldPollScore.
+    /// </summary>
     public void CalculatePoll()
     {
+        svd.pollScore = (svd.partyScore/2) + svd.publicScore + svd.mediaScore + svd.foreignScore + svd.businessScore + (svd.staffScore/2);
+        svd.pollScore = svd.pollScore/5;
+        pollScoreChange = svd.pollScore - OldPollScore;
     }
 }

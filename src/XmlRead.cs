@@ -4,6 +4,8 @@ using System;
 using UnityEngine.UI;
 using CP.ProChart;
 using Heyzap;
+using System.IO;
+using System.Xml.Serialization;
 
 public partial class XmlRead : MonoBehaviour {
 
@@ -425,6 +427,34 @@ public partial class XmlRead : MonoBehaviour {
 		// Vungle reports ad availability through this handler. It currently ignores the value, but
 		// it keeps the event subscribed from startup.
 		Vungle.adPlayableEvent += isAdAvailable;
+	}
+
+	/// <summary>
+	/// The saved run, in the data folder beside PlayerPrefs.
+	/// </summary>
+	string SaveFilePath { get { return Path.Combine(Application.persistentDataPath, "savedgame.xml"); } }
+
+	/// <summary>
+	/// Writes svd to the save file and marks in PlayerPrefs that a save exists, so the next Awake
+	/// loads it.
+	/// </summary>
+	void SaveAllData(){
+		XmlSerializer serializer = new XmlSerializer(typeof(SaveData));
+		using (FileStream file = File.Create(SaveFilePath)) {
+			serializer.Serialize(file, svd);
+		}
+		savedfile = 1;
+		PlayerPrefs.SetInt("savedfile", savedfile);
+	}
+
+	/// <summary>
+	/// Reads the save file back into svd.
+	/// </summary>
+	void LoadAllData(){
+		XmlSerializer serializer = new XmlSerializer(typeof(SaveData));
+		using (FileStream file = File.OpenRead(SaveFilePath)) {
+			svd = (SaveData)serializer.Deserialize(file);
+		}
 	}
 	/// <summary>
 	/// Called by GooglePlayConnection after Connect in Start. It only logs the result, and a

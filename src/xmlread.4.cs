@@ -222,6 +222,26 @@ public partial class XmlRead : MonoBehaviour
 		but.colors = retbutcolors;
 	}
 
+	/// <summary>
+	/// cat is the area just played (1 party, 2 public, 3 media, 4 foreign, 5 business, 6 staff):
+	/// its Scene1 panel is grayed and its button not interactable, while the other five take the
+	/// party's colour and can be pressed. 0 grays none.
+	/// </summary>
+	void ButtonSwitch(int cat){
+		string[] panels = { "Party", "Public", "Media", "Foreign", "Business", "Staff" };
+		Button[] buttons = { cat1button, cat2button, cat3button, cat4button, cat5button, cat6button };
+		for (int i = 0; i < panels.Length; i++) {
+			if (i + 1 == cat) {
+				DoGrayScene1Panel (panels [i]);
+			} else if (svd.selected_party == 1) {
+				DoBlueScene1Panel (panels [i]);
+			} else if (svd.selected_party == 2) {
+				DoRedScene1Panel (panels [i]);
+			}
+			buttons [i].interactable = i + 1 != cat;
+		}
+	}
+
 	void Scene3Icon(){
 
 		int temprem;
@@ -295,8 +315,8 @@ public partial class XmlRead : MonoBehaviour
 	/// <summary>
 	/// lp is the number of whole icons to fill, counting from child 0. When rem is 1, only the
 	/// "left" half of child lp is filled. The panel must therefore have more than lp children when
-	/// rem is 1, or GetChild throws. Icons past the filled ones keep whatever colour they already
-	/// had.
+	/// rem is 1, or GetChild throws. A score of -15 or less gives a negative lp, which has no half
+	/// icon. Icons past the filled ones keep whatever colour they already had.
 	/// </summary>
 	void Scene3IconColor(int lp,int rem, string a){
 		for(int i=0; i<lp; i=i+1) {
@@ -311,7 +331,7 @@ public partial class XmlRead : MonoBehaviour
 				Scene3.transform.FindChild (a).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourlightred;
 			}
 		}
-		if(rem==1){
+		if(rem==1 && lp>=0){
 			if (svd.selected_party == 1) {
 				// This index lies one past the last whole icon filled by the loop, so it is the
 				// next icon in the row.
