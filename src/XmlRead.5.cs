@@ -901,9 +901,10 @@ public partial class XmlRead : MonoBehaviour
     }
 
     /// <summary>
-    /// Records the week's polls, the player's and each rival's, and hands the chart its data: row
-    /// 0 the player and rows 1 to 5 the rivals in opponentnames order, a column a week. From week
-    /// 25 on the chart shows only the player and opponentnames[0], as Update's tooltip reads it.
+    /// Records the week's polls, the player's and each rival's, and hands the chart its data, a
+    /// column a week: in dataSet row 0 the player and rows 1 to 5 the rivals in opponentnames
+    /// order; from week 25 on dataSetPres, with only the player and opponentnames[0], as Update's
+    /// tooltip reads it.
     /// </summary>
     void DrawChart()
     {
@@ -924,18 +925,10 @@ public partial class XmlRead : MonoBehaviour
             {
                 dataSet[i + 1, week] = rivals[i][week];
             }
+            dataSetPres[0, week] = svd.pollScoreList[week];
+            dataSetPres[1, week] = svd.Opp1pollScoreList[week];
         }
-        lineChart.chartData = dataSet;
-
-        if (svd.levelNumber > 24)
-        {
-            for (int week = 0; week < svd.pollScoreList.Count; week++)
-            {
-                dataSetPres[0, week] = svd.pollScoreList[week];
-                dataSetPres[1, week] = svd.Opp1pollScoreList[week];
-            }
-            lineChart.chartData = dataSetPres;
-        }
+        lineChart.chartData = svd.levelNumber > 24 ? dataSetPres : dataSet;
     }
 
     /// <summary>

@@ -456,6 +456,7 @@ public partial class XmlRead : MonoBehaviour {
 			svd = (SaveData)serializer.Deserialize(file);
 		}
 	}
+
 	/// <summary>
 	/// Called by GooglePlayConnection after Connect in Start. It only logs the result, and a
 	/// failure does not stop the game.
