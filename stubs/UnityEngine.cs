@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -185,14 +184,7 @@ namespace UnityEngine
 					Debug.Log("Trying to Invoke method: " + next.target.GetType().Name + "." + next.method + " couldn't be called.");
 					continue;
 				}
-				try
-				{
-					method.Invoke(next.target, null);
-				}
-				catch (TargetInvocationException e)
-				{
-					ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-				}
+				method.Invoke(next.target, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}
 			Now = end;
 		}

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -106,14 +105,7 @@ public class UnityHost
 
 	static void Call(object target, MethodInfo method, object[] args)
 	{
-		try
-		{
-			method.Invoke(target, args);
-		}
-		catch (TargetInvocationException e)
-		{
-			ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-		}
+		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
 	}
 
 	void Call(string method)
