@@ -589,13 +589,18 @@ public partial class XmlRead : MonoBehaviour
     /// </summary>
     public void GetCat(int select)
     {
+        // A week already chosen in another area is still waiting for CatInvoker, so this press
+        // is ignored rather than counting a second week.
+        if (IsInvoking("CatInvoker"))
+        {
+            return;
+        }
         selected_cat = select;
         svd.last_selected_cat = select;
         // Event data for the player's party is loaded before CatInvoker runs three seconds later
         // and reads svd.elecQues and the category lists.
         GetEventXML(svd.selected_party);
-        // The pressed button is disabled until CatInvoker turns it back on. This keeps a second
-        // press from scheduling a second CatInvoker in the same week.
+        // The pressed button is disabled until CatInvoker turns it back on.
         if (select == 1)
         {
             PartyButton.interactable = false;

@@ -142,6 +142,14 @@ namespace UnityEngine
 		{
 			Clock.Schedule(this, methodName, time);
 		}
+
+		/// <summary>
+		/// Whether a call of that name on this object is still waiting on the clock.
+		/// </summary>
+		public bool IsInvoking(string methodName)
+		{
+			return Clock.IsPending(this, methodName);
+		}
 	}
 
 	/// <summary>
@@ -168,6 +176,11 @@ namespace UnityEngine
 		public static void Schedule(MonoBehaviour target, string method, float delay)
 		{
 			pending.Add(new Call { due = Now + delay, target = target, method = method });
+		}
+
+		public static bool IsPending(MonoBehaviour target, string method)
+		{
+			return pending.Any(c => c.target == target && c.method == method);
 		}
 
 		public static void Advance(float seconds)

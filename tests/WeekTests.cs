@@ -34,6 +34,18 @@ public class WeekTests
 		Assert.Equal(1, host.Svd().levelNumber);
 	}
 
+	[Fact]
+	public void ASecondAreaPressedWithinTheDelay_IsIgnored()
+	{
+		UnityHost host = Play.Candidate();
+		host.Steps("GetCat:2", "wait:1", "GetCat:3", "wait:3");
+
+		Assert.Contains(host.game.eventText.text, EventTexts(2, 2));
+		Assert.Equal(1, host.Svd().levelNumber);
+		Assert.True(host.game.PublicButton.interactable);
+		Assert.True(host.game.MediaButton.interactable);
+	}
+
 	[Theory]
 	[InlineData(1)]
 	[InlineData(0)]
