@@ -1,14 +1,5 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.Sprites;
-using System.ComponentModel;// for INotifyPropertyChanged
-using UnityEngine.Purchasing;
-using System.Runtime.CompilerServices;
-
-using UnityEngine.Profiling;
-
-using Stores;
 
 public partial class XmlRead : MonoBehaviour
 {

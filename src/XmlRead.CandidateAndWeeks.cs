@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using UnityEngine.UI;
-using Stores;
-using UnityEngine.Purchasing;
-using UnityEngine.SceneManagement;
 
 public partial class XmlRead : MonoBehaviour
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
-using System.Linq;
 using UnityEngine.UI;
-using UnityEngine.Purchasing;
 
 public partial class XmlRead : MonoBehaviour 
 {

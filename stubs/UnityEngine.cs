@@ -398,10 +398,3 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 	}
 }
-
-// Namespaces that the game's files import and take nothing from.
-namespace UnityEngine.EventSystems { }
-namespace UnityEngine.Sprites { }
-namespace UnityEngine.Profiling { }
-namespace UnityEngine.SceneManagement { }
-namespace Stores { }
