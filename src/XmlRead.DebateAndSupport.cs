@@ -200,7 +200,7 @@ public partial class XmlRead : MonoBehaviour
         StartGameScreen.SetActive(false);
     }
 
-    void TestDebateLogic()
+    void ScoreDebate()
     {
         // This refills the same table as SetVariables, so the method still works if SetVariables
         // has not run. Keep the two copies identical or results will differ between them.
@@ -900,15 +900,15 @@ public partial class XmlRead : MonoBehaviour
     public void DebateResult()
     {
         Debate3.SetActive(false);
-        // TestDebateLogic appends its labels, so the last debate's are cleared first.
+        // ScoreDebate appends its labels, so the last debate's are cleared first.
         debateAfterfactionfor.text = "";
         debateAfterfactionagainst.text = "";
         debateAfteroppattack.text = "";
 
-        // TestDebateLogic zeroes the six scores, so they hold only the debate's changes when it
+        // ScoreDebate zeroes the six scores, so they hold only the debate's changes when it
         // picks the labels. The scores from before the debate are added back afterwards.
         int[] kept = { svd.partyScore, svd.publicScore, svd.mediaScore, svd.foreignScore, svd.businessScore, svd.staffScore };
-        TestDebateLogic();
+        ScoreDebate();
         svd.partyScore = svd.partyScore + kept[0];
         svd.publicScore = svd.publicScore + kept[1];
         svd.mediaScore = svd.mediaScore + kept[2];

@@ -161,20 +161,20 @@ public partial class XmlRead : MonoBehaviour
 		okbut2.colors = okbutcolors2;
 
 		Button debateprebut = DebateBeforePopup.transform.FindChild ("DebateBeforePopButton").GetComponent<Button> ();
-		ColorBlock debatepreview = debateprebut.colors;
-		debatepreview.normalColor = ourlightred;
-		debatepreview.pressedColor = ourdarkred;
-		debatepreview.highlightedColor = ourlightred;
-		debatepreview.disabledColor = ourlightgray;
-		debateprebut.colors = debatepreview;
+		ColorBlock debateprebutcolors = debateprebut.colors;
+		debateprebutcolors.normalColor = ourlightred;
+		debateprebutcolors.pressedColor = ourdarkred;
+		debateprebutcolors.highlightedColor = ourlightred;
+		debateprebutcolors.disabledColor = ourlightgray;
+		debateprebut.colors = debateprebutcolors;
 
-		Button game = GameOverScene.transform.FindChild ("GameOverMenuButton").GetComponent<Button> ();
-		ColorBlock gameover = game.colors;
-		gameover.normalColor = ourlightred;
-		gameover.pressedColor = ourdarkred;
-		gameover.highlightedColor = ourlightred;
-		gameover.disabledColor = ourlightgray;
-		game.colors = gameover;
+		Button gameoverbut = GameOverScene.transform.FindChild ("GameOverMenuButton").GetComponent<Button> ();
+		ColorBlock gameoverbutcolors = gameoverbut.colors;
+		gameoverbutcolors.normalColor = ourlightred;
+		gameoverbutcolors.pressedColor = ourdarkred;
+		gameoverbutcolors.highlightedColor = ourlightred;
+		gameoverbutcolors.disabledColor = ourlightgray;
+		gameoverbut.colors = gameoverbutcolors;
 
 		// The sprite is swapped first and then tinted. Image.color multiplies the sprite's
 		// colours, so the tint applies to whichever sprite is set.
@@ -197,12 +197,12 @@ public partial class XmlRead : MonoBehaviour
 		// ourlightlightgray instead.
 		Scene1.transform.FindChild(parent).FindChild("Iconpanel").FindChild("Image").GetComponent<Image>().color = Color.white;
 		Button but = Scene1.transform.FindChild (parent).GetComponent<Button> ();
-		ColorBlock retbutcolors = but.colors;
-		retbutcolors.normalColor = ourdarkred;
-		retbutcolors.pressedColor = ourdarkred;
-		retbutcolors.highlightedColor = ourdarkred;
-		retbutcolors.disabledColor = ourgray;
-		but.colors = retbutcolors;
+		ColorBlock butcolors = but.colors;
+		butcolors.normalColor = ourdarkred;
+		butcolors.pressedColor = ourdarkred;
+		butcolors.highlightedColor = ourdarkred;
+		butcolors.disabledColor = ourgray;
+		but.colors = butcolors;
 	}
 	/// <summary>
 	/// In the gray state all four button states are set to ourgray, so a grayed panel looks the
@@ -213,12 +213,12 @@ public partial class XmlRead : MonoBehaviour
 		Scene1.transform.FindChild(parent).FindChild("Iconpanel").GetComponent<Image>().color = ourlightgray;
 		Scene1.transform.FindChild(parent).FindChild("Iconpanel").FindChild("Image").GetComponent<Image>().color = ourlightlightgray;
 		Button but = Scene1.transform.FindChild (parent).GetComponent<Button> ();
-		ColorBlock retbutcolors = but.colors;
-		retbutcolors.normalColor = ourgray;
-		retbutcolors.pressedColor = ourgray;
-		retbutcolors.highlightedColor = ourgray;
-		retbutcolors.disabledColor = ourgray;
-		but.colors = retbutcolors;
+		ColorBlock butcolors = but.colors;
+		butcolors.normalColor = ourgray;
+		butcolors.pressedColor = ourgray;
+		butcolors.highlightedColor = ourgray;
+		butcolors.disabledColor = ourgray;
+		but.colors = butcolors;
 	}
 
 	/// <summary>
@@ -244,7 +244,6 @@ public partial class XmlRead : MonoBehaviour
 	void Scene3Icon(){
 
 		int temprem;
-		string panelname = "PartyPanel";
 		// A row shows score/10 whole icons, plus a left half icon when the score is odd. With an
 		// integer score of 47, that is 47/10 = 4 whole icons, and since 47 is odd, the left half
 		// of the fifth icon is filled as well.
@@ -256,58 +255,53 @@ public partial class XmlRead : MonoBehaviour
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp,temprem,panelname);
+		Scene3IconColor (temp_lp,temprem,"PartyPanel");
 
 
-		string panelname2 = "PublicPanel";
 		int temp_lp2 = Mathf.RoundToInt(svd.publicScore/10);
 		if(svd.publicScore%2==0){
 			temprem = 0;
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp2,temprem,panelname2);
+		Scene3IconColor (temp_lp2,temprem,"PublicPanel");
 
 
-		string panelname3 = "MediaPanel";
 		int temp_lp3 = Mathf.RoundToInt(svd.mediaScore/10);
 		if(svd.mediaScore%2==0){
 			temprem = 0;
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp3,temprem,panelname3);
+		Scene3IconColor (temp_lp3,temprem,"MediaPanel");
 
 
-		string panelname4 = "ForeignPanel";
 		int temp_lp4 = Mathf.RoundToInt(svd.foreignScore/10);
 		if(svd.foreignScore%2==0){
 			temprem = 0;
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp4,temprem,panelname4);
+		Scene3IconColor (temp_lp4,temprem,"ForeignPanel");
 
 
 
-		string panelname5 = "BusinessPanel";
 		int temp_lp5 = Mathf.RoundToInt(svd.businessScore/10);
 		if(svd.businessScore%2==0){
 			temprem = 0;
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp5,temprem,panelname5);
+		Scene3IconColor (temp_lp5,temprem,"BusinessPanel");
 
 
-		string panelname6 = "StaffPanel";
 		int temp_lp6 = Mathf.RoundToInt(svd.staffScore/10);
 		if(svd.staffScore%2==0){
 			temprem = 0;
 		}else{
 			temprem = 1;
 		}
-		Scene3IconColor (temp_lp6,temprem,panelname6);
+		Scene3IconColor (temp_lp6,temprem,"StaffPanel");
 
 	}
 
@@ -317,45 +311,45 @@ public partial class XmlRead : MonoBehaviour
 	/// rem is 1, or GetChild throws. A score of -15 or less gives a negative lp, which has no half
 	/// icon. Icons past the filled ones keep whatever colour they already had.
 	/// </summary>
-	void Scene3IconColor(int lp,int rem, string a){
+	void Scene3IconColor(int lp,int rem, string panel){
 		for(int i=0; i<lp; i=i+1) {
 			// Only selected_party 1 (blue) and 2 (red) tint anything. Any other value leaves the
 			// row unchanged.
 			if (svd.selected_party == 1) {
-				Scene3.transform.FindChild (a).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourlightblue;
-				Scene3.transform.FindChild (a).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourlightblue;
+				Scene3.transform.FindChild (panel).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourlightblue;
+				Scene3.transform.FindChild (panel).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourlightblue;
 			}
 			if (svd.selected_party == 2) {
-				Scene3.transform.FindChild (a).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourlightred;
-				Scene3.transform.FindChild (a).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourlightred;
+				Scene3.transform.FindChild (panel).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourlightred;
+				Scene3.transform.FindChild (panel).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourlightred;
 			}
 		}
 		if(rem==1 && lp>=0){
 			if (svd.selected_party == 1) {
 				// This index lies one past the last whole icon filled by the loop, so it is the
 				// next icon in the row.
-				Scene3.transform.FindChild (a).GetChild (lp).FindChild ("left").GetComponent<Image> ().color = ourlightblue;
+				Scene3.transform.FindChild (panel).GetChild (lp).FindChild ("left").GetComponent<Image> ().color = ourlightblue;
 			}
 			if (svd.selected_party == 2) {
-				Scene3.transform.FindChild (a).GetChild (lp).FindChild ("left").GetComponent<Image> ().color = ourlightred;
+				Scene3.transform.FindChild (panel).GetChild (lp).FindChild ("left").GetComponent<Image> ().color = ourlightred;
 			}
 		}
 	}
 
 	/// <summary>
-	/// The panel named a must have at least 10 children, each with "left" and "right" Image
+	/// The panel named panel must have at least 10 children, each with "left" and "right" Image
 	/// children, or GetChild or FindChild fails.
 	/// </summary>
-	void Scene3IconColorBlank(string a){
+	void Scene3IconColorBlank(string panel){
 		for(int i=0; i<10; i=i+1) {
-			Scene3.transform.FindChild (a).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourscene3lightgray;
-			Scene3.transform.FindChild (a).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourscene3lightgray;
+			Scene3.transform.FindChild (panel).GetChild (i).FindChild ("left").GetComponent<Image> ().color = ourscene3lightgray;
+			Scene3.transform.FindChild (panel).GetChild (i).FindChild ("right").GetComponent<Image> ().color = ourscene3lightgray;
 			Color tempcolor = ourscene3lightgray;
 			// With alpha set to zero, the icon halves become fully transparent, so a blanked row
 			// shows nothing rather than gray outlines.
 			tempcolor.a = 0;
-			Scene3.transform.FindChild (a).GetChild (i).FindChild ("left").GetComponent<Image> ().color = tempcolor;
-			Scene3.transform.FindChild (a).GetChild (i).FindChild ("right").GetComponent<Image> ().color = tempcolor;
+			Scene3.transform.FindChild (panel).GetChild (i).FindChild ("left").GetComponent<Image> ().color = tempcolor;
+			Scene3.transform.FindChild (panel).GetChild (i).FindChild ("right").GetComponent<Image> ().color = tempcolor;
 		}
 	}
 
