@@ -193,7 +193,7 @@ public partial class XmlRead : MonoBehaviour
                 }
                 // Only picks 1 and 2 of party 2 set this circle here. The other picks leave the
                 // sprite for setPresidentImage to set.
-                presidentCircles2.GetComponent<Image>().sprite = presidentCircles[0];
+                presidentCircles2.sprite = presidentCircles[0];
                 GooglePlayManager.Instance.IncrementAchievementById("ACHIEVEMENT_ID_1", 1);
                 GooglePlayManager.Instance.UnlockAchievementById("ACHIEVEMENT_ID_2");
             }
@@ -202,7 +202,7 @@ public partial class XmlRead : MonoBehaviour
                 opponentslots.Clear();
                 svd.opponentnames.Clear();
                 Debug.Log("Ted");
-                presidentCircles2.GetComponent<Image>().sprite = presidentCircles[1];
+                presidentCircles2.sprite = presidentCircles[1];
                 for (int i = 0; i < range; i++)
                 {
                     opponentslots.Add(GetNonRepeatRandom());

@@ -247,7 +247,7 @@ public partial class XmlRead : MonoBehaviour
 		// A row shows score/10 whole icons, plus a left half icon when the score is odd. With an
 		// integer score of 47, that is 47/10 = 4 whole icons, and since 47 is odd, the left half
 		// of the fifth icon is filled as well.
-		int temp_lp = Mathf.RoundToInt(svd.partyScore/10);
+		int temp_lp = svd.partyScore/10;
 		// The parity test decides whether a half icon is shown. It does not look at the remainder
 		// left over from the division by 10.
 		if(svd.partyScore%2==0){
@@ -258,7 +258,7 @@ public partial class XmlRead : MonoBehaviour
 		Scene3IconColor (temp_lp,temprem,"PartyPanel");
 
 
-		int temp_lp2 = Mathf.RoundToInt(svd.publicScore/10);
+		int temp_lp2 = svd.publicScore/10;
 		if(svd.publicScore%2==0){
 			temprem = 0;
 		}else{
@@ -267,7 +267,7 @@ public partial class XmlRead : MonoBehaviour
 		Scene3IconColor (temp_lp2,temprem,"PublicPanel");
 
 
-		int temp_lp3 = Mathf.RoundToInt(svd.mediaScore/10);
+		int temp_lp3 = svd.mediaScore/10;
 		if(svd.mediaScore%2==0){
 			temprem = 0;
 		}else{
@@ -276,7 +276,7 @@ public partial class XmlRead : MonoBehaviour
 		Scene3IconColor (temp_lp3,temprem,"MediaPanel");
 
 
-		int temp_lp4 = Mathf.RoundToInt(svd.foreignScore/10);
+		int temp_lp4 = svd.foreignScore/10;
 		if(svd.foreignScore%2==0){
 			temprem = 0;
 		}else{
@@ -286,7 +286,7 @@ public partial class XmlRead : MonoBehaviour
 
 
 
-		int temp_lp5 = Mathf.RoundToInt(svd.businessScore/10);
+		int temp_lp5 = svd.businessScore/10;
 		if(svd.businessScore%2==0){
 			temprem = 0;
 		}else{
@@ -295,7 +295,7 @@ public partial class XmlRead : MonoBehaviour
 		Scene3IconColor (temp_lp5,temprem,"BusinessPanel");
 
 
-		int temp_lp6 = Mathf.RoundToInt(svd.staffScore/10);
+		int temp_lp6 = svd.staffScore/10;
 		if(svd.staffScore%2==0){
 			temprem = 0;
 		}else{
