@@ -337,7 +337,7 @@ public partial class XmlRead : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The panel named panel must have at least 10 children, each with "left" and "right" Image
+	/// The named panel must have at least 10 children, each with "left" and "right" Image
 	/// children, or GetChild or FindChild fails.
 	/// </summary>
 	void Scene3IconColorBlank(string panel){
